@@ -5,14 +5,14 @@ using UnityEngine;
 /// AiShooting, or only for the selected list.
 /// </summary>
 public class AllEnemyTriggerFire : MonoBehaviour {
-	Status status;
+	CivilianStatus status;
 	GameObject[] enemies;
 	public bool isSelectedEnemiesFire;
 	public GameObject[] selectedEnemisFire;
 	// Use this for initialization
 	void Start () {
 	
-	   status = gameObject.GetComponent<Status>();
+	   status = gameObject.GetComponent<CivilianStatus>();
 	   // Enemies are gathered once. Ones spawned later are never included, and destroyed ones are
 	   // skipped by the null check.
 	   enemies = GameObject.FindGameObjectsWithTag("Enemy");

@@ -25,7 +25,7 @@ public class CarBlastAfterReach : MonoBehaviour {
 	void Update () {
 	// Only on level 11. The flag schedules the blast once, timeToBlastCars seconds after random
 	// shooting starts.
-	if(aiShooting.startRandomshooting && Status.currentlevel == 11 && !isPosliceCarBlast)
+	if(aiShooting.startRandomshooting && CivilianStatus.currentlevel == 11 && !isPosliceCarBlast)
 		{
 		Invoke("BlastCars",timeToBlastCars);
 		isPosliceCarBlast = true;

@@ -3,7 +3,7 @@ using UnityEngine;
 public class ManOnHorseAnimHandler : MonoBehaviour {
 	public GameObject manOnHorse;
 	Animator animator;
-	Status status;
+	CivilianStatus status;
 	bool isDie;
 	HorseRun patrol;
 	public GameObject target;
@@ -12,7 +12,7 @@ public class ManOnHorseAnimHandler : MonoBehaviour {
 		
 		animator = manOnHorse.GetComponent<Animator>();
 		
-		status = gameObject.GetComponent<Status>();
+		status = gameObject.GetComponent<CivilianStatus>();
 		patrol = gameObject.GetComponent<HorseRun>();
 	}
 	

@@ -50,15 +50,15 @@ public class PatrolScript : MonoBehaviour {
 				  animator.SetInteger("AnimState",2);
 				// Level 5 also needs CivilianToShootAt. Without it, or without AiShooting on level
 				// 4, the level fails at once, as it does on every other level.
-				if(Status.currentlevel == 4 && aiShooting)
+				if(CivilianStatus.currentlevel == 4 && aiShooting)
 				{
 				 aiShooting.startShootingPlayer = true;
 				}
-				 else if(Status.currentlevel == 5 && aiShooting && CivilianToShootAt)
+				 else if(CivilianStatus.currentlevel == 5 && aiShooting && CivilianToShootAt)
 				{
 					aiShooting.startShootingPlayer = true;
 				}
-				else if(Status.currentlevel == 11)
+				else if(CivilianStatus.currentlevel == 11)
 				{
 					aiShooting.startRandomshooting = true;
 				}

@@ -41,13 +41,13 @@ public class Pause : MonoBehaviour
 			Time.timeScale=1;
 			FPSInputController.Gamepause=false;
 		}
-		// Restart only sets the level name to reload; it uses Status.currentlevel, e.g. 3 gives
+		// Restart only sets the level name to reload; it uses CivilianStatus.currentlevel, e.g. 3 gives
 		// "level3".
 		if(pRestBtn.GetScreenRect().Contains(position)&&FPSInputController.Gamepause)
 		{
 			Time.timeScale=1;
 			FPSInputController.Gamepause=false;
-			Loading.levelName="level"+Status.currentlevel;
+			Loading.levelName="level"+CivilianStatus.currentlevel;
 		}
 	}
 	void Update()

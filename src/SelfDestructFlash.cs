@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class SelfDestructFlash : MonoBehaviour {
 private float startTime;
-	Status stat;
+	CivilianStatus stat;
 	
 	void Start () {
 		startTime = Time.time;

@@ -12,11 +12,11 @@ public class ShootAfterTime : MonoBehaviour {
 	private bool isInvokedLevelFail;
 	public GameObject blood;
 	public Transform bloodAtPos;
-	Status hostageStatus;
+	CivilianStatus hostageStatus;
 	void Start () {
 		timeTrack=Time.time;
 		aiShooting=gameObject.GetComponent<AiShooting>();
-		hostageStatus=hostage.GetComponent<Status>();
+		hostageStatus=hostage.GetComponent<CivilianStatus>();
 	}
 	
 	// Update is called once per frame

@@ -16,7 +16,7 @@ public class ZombieTarget : MonoBehaviour {
 
 		// The flag keeps Update from starting a new wait coroutine on every frame once the kill
 		// target is reached.
-		if (ZombiesTarget <= Status.zombieCount && !lvlCompleteBool){
+		if (ZombiesTarget <= CivilianStatus.zombieCount && !lvlCompleteBool){
 			lvlCompleteBool = true;
 			StartCoroutine(wait());
 		}

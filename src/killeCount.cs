@@ -22,7 +22,7 @@ public class killeCount : MonoBehaviour {
 		}
 		else if(gameObject.name=="killed")
 		{
-			killed=Status.zombieCount;
+			killed=CivilianStatus.zombieCount;
 			// Stops updating once kills exceed the target, avoiding an out-of-range texture.
 			if(killed<=toKill)
 			{
