@@ -78,6 +78,7 @@ public static int zombieCount;
 	     currentlevel = int.Parse(x);
 		
 	   animator = gameObject.GetComponent<Animator>();
+	   actioncam = FindObjectOfType(typeof(AS_ActionCamera)) as AS_ActionCamera;
 		
 		if(!PlayerPrefs.HasKey("totalzombiekilled"))
 		  { 
@@ -94,6 +95,7 @@ public static int zombieCount;
 	{
 		
 	 animator.SetInteger("AnimState",1);
+	 zombieCount++;
 	 Destroy(gameObject,4f);
 			
 	}

@@ -40,14 +40,16 @@ public class Pause : MonoBehaviour
 		{
 			Time.timeScale=1;
 			FPSInputController.Gamepause=false;
+			Application.LoadLevel("MenuPage");
 		}
-		// Restart only sets the level name to reload; it uses CivilianStatus.currentlevel, e.g. 3 gives
-		// "level3".
+		// Restart reloads the level through the Loading scene; it uses CivilianStatus.currentlevel,
+		// e.g. 3 gives "level3".
 		if(pRestBtn.GetScreenRect().Contains(position)&&FPSInputController.Gamepause)
 		{
 			Time.timeScale=1;
 			FPSInputController.Gamepause=false;
 			Loading.levelName="level"+CivilianStatus.currentlevel;
+			Application.LoadLevel("Loading");
 		}
 	}
 	void Update()

@@ -52,6 +52,18 @@ namespace UnityEngine
 			return copy;
 		}
 
+		/// <summary>
+		/// The first component of that type on an active object of the level.
+		/// </summary>
+		public static Object FindObjectOfType(Type type)
+		{
+			foreach (GameObject o in Host.objects)
+				foreach (Component c in o.components)
+					if (type.IsInstanceOfType(c) && o.activeInHierarchy)
+						return c;
+			return null;
+		}
+
 		internal Object Copy() { return (Object)MemberwiseClone(); }
 	}
 
