@@ -22,6 +22,16 @@ public abstract class LevelTest
 	}
 
 	/// <summary>
+	/// Loads an empty level of that name, for scripts that read the level's name.
+	/// </summary>
+	protected void InLevel(string name)
+	{
+		Application.LoadLevel(name);
+		Host.Frame(0);
+		loaded.Clear();
+	}
+
+	/// <summary>
 	/// A GUITexture at a point of the screen, given as fractions, with no scale.
 	/// </summary>
 	protected static GameObject Texture(string name, float x = 0.5f, float y = 0.5f)
