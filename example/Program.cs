@@ -132,7 +132,7 @@ static class Program
 	{
 		GameObject o = new GameObject(name);
 		o.transform.position = new Vector3(x, y, 0);
-		o.transform.localScale = Vector3.zero;
+		o.transform.localScale = new Vector3();
 		o.AddComponent<GUITexture>().pixelInset = new Rect(0, 0, 200, 100);
 		return o;
 	}

@@ -88,7 +88,7 @@ public class CombatTests : LevelTest
 			shooting.enabled = false;
 		Host.Frame(0.02f);
 		Assert.False(second.startShootingPlayer);
-		target.ApplyDamage(10, Vector3.zero);
+		target.ApplyDamage(10, new Vector3());
 		Host.Frame(0.02f);
 		Assert.Equal(!onlySelected, first.startShootingPlayer);
 		Assert.True(second.startShootingPlayer);
@@ -121,10 +121,10 @@ public class CombatTests : LevelTest
 		CivilianStatus target = Civilian();
 		Host.Frame(0.02f);
 		Assert.Equal(12, CivilianStatus.currentlevel);
-		target.ApplyDamage(60, Vector3.zero);
+		target.ApplyDamage(60, new Vector3());
 		Assert.Equal(0, CivilianStatus.zombieCount);
-		target.ApplyDamage(60, Vector3.zero, 2);
-		target.ApplyDamage(60, Vector3.zero);
+		target.ApplyDamage(60, new Vector3(), 2);
+		target.ApplyDamage(60, new Vector3());
 		Assert.Equal(1, target.GetComponent<Animator>().GetInteger("AnimState"));
 		Assert.Equal(1, CivilianStatus.zombieCount);
 		Run(3.9f);
@@ -166,7 +166,7 @@ public class CombatTests : LevelTest
 		Assert.Same(digits[2], toKill.guiTexture.texture);
 		Assert.Same(digits[0], killed.guiTexture.texture);
 		foreach (CivilianStatus target in targets)
-			target.ApplyDamage(100, Vector3.zero);
+			target.ApplyDamage(100, new Vector3());
 		Host.Frame(0.02f);
 		Assert.Same(digits[2], killed.guiTexture.texture);
 		CivilianStatus.zombieCount = 3;

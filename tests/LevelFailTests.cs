@@ -105,7 +105,7 @@ public class LevelFailTests : LevelTest
 		Host.Frame(0.02f);
 		Run(1);
 		Assert.Empty(loaded);
-		target.transform.position = Vector3.zero;
+		target.transform.position = new Vector3();
 		cowboy.transform.position = new Vector3(0, 0, 4);
 		AssertFailsAt(1);
 	}
@@ -205,7 +205,7 @@ public class LevelFailTests : LevelTest
 		handler.target = run.to;
 		Run(1);
 		Assert.Empty(loaded);
-		status.ApplyDamage(101, Vector3.zero);
+		status.ApplyDamage(101, new Vector3());
 		Host.Frame(0.02f);
 		Assert.Null(rider.transform.parent);
 		Assert.Equal(1, rider.GetComponent<Animator>().GetInteger("AnimState"));

@@ -38,7 +38,7 @@ public abstract class LevelTest
 	{
 		GameObject o = new GameObject(name);
 		o.transform.position = new Vector3(x, y, 0);
-		o.transform.localScale = Vector3.zero;
+		o.transform.localScale = new Vector3();
 		o.AddComponent<GUITexture>().pixelInset = new Rect(0, 0, 128, 64);
 		return o;
 	}
