@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Moves a horse back and forth between two markers at speed units per second.
+/// Moves a horse back and forth between two markers at speed units per second. In AnimState 3 it
+/// stops and faces its target instead, and fails the level within 4 units of it.
 /// </summary>
 public class HorseRun : MonoBehaviour {
 	
@@ -22,7 +23,7 @@ public class HorseRun : MonoBehaviour {
 	void Update () {
 		
 	
-	if(animator && target)
+	if(animator && animator.GetInteger("AnimState") !=3 && target)
 	{
 		// Within 0.2 units of the target, it switches to the other end and turns to face it.
 		transform.position  = Vector3.MoveTowards(transform.position,target.transform.position,speed*Time.deltaTime);
@@ -40,7 +41,7 @@ public class HorseRun : MonoBehaviour {
 		}
 	}
 	
-	else if(animator.GetInteger("AnimState") ==3 && target)
+	else if(animator && animator.GetInteger("AnimState") ==3 && target)
 		{
 			transform.LookAt(target.transform.position);
 			if(Vector3.Distance(transform.position,target.transform.position)<=4)

@@ -54,6 +54,24 @@ public class LevelFailTests : LevelTest
 		Assert.Equal(1, sideCar.transform.position.x, 3);
 	}
 
+	[Fact]
+	public void AlertedHorseFacesItsTargetAndFailsTheLevelNearIt()
+	{
+		GameObject horse = Character("Horse");
+		HorseRun run = horse.AddComponent<HorseRun>();
+		run.to = run.from = Marker(6);
+		run.speed = 4;
+		new GameObject("LooseHorse").AddComponent<HorseRun>();
+		horse.GetComponent<Animator>().SetInteger("AnimState", 3);
+		Run(1);
+		Assert.Equal(new Vector3(), horse.transform.position);
+		Assert.Empty(loaded);
+		horse.transform.position = new Vector3(0, 0, 3);
+		Host.Frame(0.02f);
+		Assert.Equal(2, horse.GetComponent<Animator>().GetInteger("AnimState"));
+		Assert.Equal(new[] { "LevelFail" }, loaded);
+	}
+
 	[Theory]
 	[InlineData(4, true, "shoot")]
 	[InlineData(5, true, "shoot")]
