@@ -5,6 +5,7 @@ public class PlayerHealth : MonoBehaviour {
 	// Use this for initialization
 	float health;
 	GUITexture healthBar;
+	float fullWidth;
 	/// <summary>
 	/// Health is reset to 100 whenever the upgrade page loads.
 	/// </summary>
@@ -17,7 +18,10 @@ public class PlayerHealth : MonoBehaviour {
 	
 	public void AdjustHealthBar() {
 		health=PlayerPrefs.GetFloat(GameEnums.playerHealth);
-			// Width scales by current health, e.g. width 200 at health 40 gives 80.
-			healthBar.pixelInset=new Rect(healthBar.pixelInset.x, healthBar.pixelInset.y , healthBar.pixelInset.width * health/100.0f, healthBar.pixelInset.height);
+		if(fullWidth==0)
+			fullWidth=healthBar.pixelInset.width;
+			// Width scales the full width, read at the first hit, by current health, e.g. width 200
+			// at health 40 gives 80.
+			healthBar.pixelInset=new Rect(healthBar.pixelInset.x, healthBar.pixelInset.y , fullWidth * health/100.0f, healthBar.pixelInset.height);
 	}
 }

@@ -51,6 +51,7 @@ public class CombatTests : LevelTest
 		Assert.Equal(0.2f, blood.color.a);
 		player.ApplyDamage(20);
 		Host.Frame(0.02f);
+		Assert.Equal(70.4f, GameObject.Find("bar").guiTexture.pixelInset.width, 3);
 		Assert.Equal(0.5f, blood.color.a);
 		player.ApplyDamage(30);
 		Host.Frame(0.02f);
