@@ -23,12 +23,13 @@ public class Carmove1 : MonoBehaviour {
 			return;
 		
 	    // Moves along local z. At distance from the start it turns 180 degrees and shifts
-	    // turningDistance along world x.
+	    // turningDistance along world x; the next leg is measured from there.
 	    gameObject.transform.Translate(0,0,speed*Time.deltaTime);
 		if(Vector3.Distance(transform.position,startPosition) >= distance)
 		{
 			gameObject.transform.Rotate(new Vector3(0,180,0));
 			transform.position = new Vector3(transform.position.x+turningDistance,transform.position.y,transform.position.z);
+			startPosition = transform.position;
 		}
 	}
 }

@@ -52,6 +52,8 @@ public class LevelFailTests : LevelTest
 		foreach (Component mover in new Component[] { patrol, horse, walker, car, sideCar })
 			Assert.InRange(mover.transform.position.z, 0.5f, 3);
 		Assert.Equal(1, sideCar.transform.position.x, 3);
+		Run(1);
+		Assert.InRange(car.transform.position.z, 0.5f, 3);
 	}
 
 	[Fact]
