@@ -8,6 +8,7 @@ public class zombiehealth : MonoBehaviour {
 	
 	}
 	float times;
+	int damagedSecond;
 	// Update is called once per frame
 	void Update ()
 	{
@@ -17,9 +18,10 @@ public class zombiehealth : MonoBehaviour {
 	{
 		if (col.gameObject.tag == "Enemy")
 		{
-			// Damage applies only on frames where fixed time is a whole second.
-			if(times%1==0)
+			// Damage applies once for each whole second that fixed time reaches.
+			if((int)times > damagedSecond)
 			{
+				damagedSecond = (int)times;
 				DummyTarget.health--;
 			}
 		}

@@ -193,5 +193,12 @@ public class CombatTests : LevelTest
 		Host.Frame(0.25f);
 		dummy.SendMessage("OnTriggerStay", enemy);
 		Assert.Equal(99, DummyTarget.health);
+		for (int frame = 0; frame < 30; frame++)
+		{
+			Host.Frame(0.03f);
+			dummy.SendMessage("OnTriggerStay", enemy);
+			dummy.SendMessage("OnTriggerStay", enemy);
+		}
+		Assert.Equal(98, DummyTarget.health);
 	}
 }
