@@ -68,9 +68,7 @@ public class MenuPage : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// GetMouseButton is true on every frame the button is held, so a held press repeats the
-		// check each frame.
-		if(Input.GetMouseButton(0)){
+		if(Input.GetMouseButtonDown(0)){
 			MovingControls(Input.mousePosition);
 		}
 	}
