@@ -65,17 +65,15 @@ public class Store : MonoBehaviour
 		iTween.ScaleTo(storeBg.gameObject,iTween.Hash("x",0,"y",0,"time",0.8f,"delay",0.1,"easetype","easeOutQuint"));
 		iTween.FadeTo(boardBg.gameObject,iTween.Hash("alpha",1,"time",0.8f,"delay",0.1,"easetype","easeOutQuint"));
 		iTween.ScaleTo(boardBg.gameObject,iTween.Hash("x",0,"y",0,"time",0.8f,"delay",0.1,"easetype","easeOutQuint"));
-		// The key here is spelled "esetype", so these moves do not receive the "easeOutQuint"
-		// easing that "easetype" sets above.
-		iTween.MoveTo(NAdsBtn.gameObject,iTween.Hash("x",_noAdsPos.x,"y",_noAdsPos.y,"time",0.4,"delay",0.8,"esetype","easeOutQuint"));
-		iTween.MoveTo(lUnlockBtn.gameObject,iTween.Hash("x",_uLockPos.x,"y",_uLockPos.y,"time",0.4,"delay",0.8,"esetype","easeOutQuint"));
-		iTween.MoveTo(NAdsBuyBtn.gameObject,iTween.Hash("x",_noAdsBuyPos.x,"y",_noAdsBuyPos.y,"time",0.4,"delay",0.8,"esetype","easeOutQuint"));
-		iTween.MoveTo(lUnlockBuyBtn.gameObject,iTween.Hash("x",_uLockBuyPos.x,"y",_uLockBuyPos.y,"time",0.4,"delay",0.8,"esetype","easeOutQuint"));
-		iTween.MoveTo(title.gameObject,iTween.Hash("x",_titlePos.x,"y",_titlePos.y,"time",0.4,"delay",0.5,"esetype","easeOutQuint"));
-		iTween.MoveTo(homeBtn.gameObject,iTween.Hash("x",_homePos.x,"y",_homePos.y,"time",0.4,"delay",1,"esetype","easeOutQuint"));
-		iTween.MoveTo(moregameBtn.gameObject,iTween.Hash("x",_morePos.x,"y",_morePos.y,"time",0.4,"delay",1.1,"esetype","easeOutQuint"));
-		iTween.MoveTo(soundBtn.gameObject,iTween.Hash("x",_soundPos.x,"y",_soundPos.y,"time",0.4,"delay",0.9,"esetype","easeOutQuint"));
-		iTween.MoveTo(backBtn.gameObject,iTween.Hash("x",_backPos.x,"y",_backPos.y,"time",0.4,"delay",1.2,"esetype","easeOutQuint"));
+		iTween.MoveTo(NAdsBtn.gameObject,iTween.Hash("x",_noAdsPos.x,"y",_noAdsPos.y,"time",0.4,"delay",0.8,"easetype","easeOutQuint"));
+		iTween.MoveTo(lUnlockBtn.gameObject,iTween.Hash("x",_uLockPos.x,"y",_uLockPos.y,"time",0.4,"delay",0.8,"easetype","easeOutQuint"));
+		iTween.MoveTo(NAdsBuyBtn.gameObject,iTween.Hash("x",_noAdsBuyPos.x,"y",_noAdsBuyPos.y,"time",0.4,"delay",0.8,"easetype","easeOutQuint"));
+		iTween.MoveTo(lUnlockBuyBtn.gameObject,iTween.Hash("x",_uLockBuyPos.x,"y",_uLockBuyPos.y,"time",0.4,"delay",0.8,"easetype","easeOutQuint"));
+		iTween.MoveTo(title.gameObject,iTween.Hash("x",_titlePos.x,"y",_titlePos.y,"time",0.4,"delay",0.5,"easetype","easeOutQuint"));
+		iTween.MoveTo(homeBtn.gameObject,iTween.Hash("x",_homePos.x,"y",_homePos.y,"time",0.4,"delay",1,"easetype","easeOutQuint"));
+		iTween.MoveTo(moregameBtn.gameObject,iTween.Hash("x",_morePos.x,"y",_morePos.y,"time",0.4,"delay",1.1,"easetype","easeOutQuint"));
+		iTween.MoveTo(soundBtn.gameObject,iTween.Hash("x",_soundPos.x,"y",_soundPos.y,"time",0.4,"delay",0.9,"easetype","easeOutQuint"));
+		iTween.MoveTo(backBtn.gameObject,iTween.Hash("x",_backPos.x,"y",_backPos.y,"time",0.4,"delay",1.2,"easetype","easeOutQuint"));
 
 	}
 	// Update is called once per frame
