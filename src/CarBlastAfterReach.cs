@@ -37,11 +37,9 @@ public class CarBlastAfterReach : MonoBehaviour {
 		foreach(CarBlast blast in carBlasts)
 		{
 			blast.BlastCar();
-			
-			// This is invoked once per car, so one fail-scene load is queued two seconds out for
-			// each car.
-			Invoke("LevelFail",2);
 		}
+		// The fail scene loads two seconds after the cars blow up.
+		Invoke("LevelFail",2);
 	}
 	void LevelFail()
 	{
