@@ -18,8 +18,9 @@ public class PlayerHealth : MonoBehaviour {
 	
 	public void AdjustHealthBar() {
 		health=PlayerPrefs.GetFloat(GameEnums.playerHealth);
-		if(fullWidth==0)
+		if(fullWidth==0){
 			fullWidth=healthBar.pixelInset.width;
+		}
 			// Width scales the full width, read at the first hit, by current health, e.g. width 200
 			// at health 40 gives 80.
 			healthBar.pixelInset=new Rect(healthBar.pixelInset.x, healthBar.pixelInset.y , fullWidth * health/100.0f, healthBar.pixelInset.height);
