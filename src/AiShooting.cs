@@ -54,7 +54,7 @@ public class AiShooting : MonoBehaviour {
 	  // One shot every 2 seconds of game time. Each shot applies damage directly to the player.
 	  if(Time.time - timeTrack > 2)
 		{
-		   GameObject flash =  Instantiate(muzzleFlash,muzzle.transform.position, Quaternion.identity) as GameObject;
+		   Instantiate(muzzleFlash,muzzle.transform.position, Quaternion.identity);
 			playerHealth.ApplyDamage(damage);
 			
 		  timeTrack = Time.time;
@@ -107,7 +107,7 @@ public class AiShooting : MonoBehaviour {
 		{
 		 if(Time.time - timeTrack > 2)
 		  {
-		   GameObject flash =  Instantiate(muzzleFlash,muzzle.transform.position, Quaternion.identity) as GameObject;
+		   Instantiate(muzzleFlash,muzzle.transform.position, Quaternion.identity);
 		  
 		  timeTrack = Time.time;
 		  }
