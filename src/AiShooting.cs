@@ -66,9 +66,9 @@ public class AiShooting : MonoBehaviour {
 	   animator.SetInteger("AnimState",2);
 	   if(Time.time - timeTrack > 2)
 		{
-		  GameObject muzzl =  Instantiate(muzzleFlash,muzzle.transform.position, Quaternion.identity) as GameObject;
+		  GameObject flash =  Instantiate(muzzleFlash,muzzle.transform.position, Quaternion.identity) as GameObject;
 		   // Parented to the muzzle so the flash follows the gun.
-		   muzzl.transform.parent = muzzle.transform;
+		   flash.transform.parent = muzzle.transform;
 		  timeTrack = Time.time;
 		}
         
