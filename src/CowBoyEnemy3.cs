@@ -11,7 +11,7 @@ public class CowBoyEnemy3 : MonoBehaviour {
 		
 		animator = gameObject.GetComponent<Animator>();
 		// The target position is read once, so a moving target is not followed.
-		targetPos = target.transform.position;;
+		targetPos = target.transform.position;
 	}
 	
 	// Update is called once per frame
