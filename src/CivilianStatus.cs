@@ -74,8 +74,7 @@ public static int zombieCount;
 
        // Expects the level number after the first five characters. For example, Level12 gives 12.
        // A non-numeric remainder makes int.Parse throw.
-       string x = Application.loadedLevelName.Substring(5);
-	     currentlevel = int.Parse(x);
+	     currentlevel = int.Parse(Application.loadedLevelName.Substring(5));
 		
 	   animator = gameObject.GetComponent<Animator>();
 	   actioncam = FindObjectOfType(typeof(AS_ActionCamera)) as AS_ActionCamera;
